@@ -1,0 +1,38 @@
+using System;
+using Ralronix.Surveyor.Configuration;
+
+namespace Ralronix.Surveyor.ObjectModel
+{
+
+    /// <summary>
+    /// Remote handle to a processing unit; as a MarshalByRefObject its members run on the server,
+    /// so every property access is a remote call.
+    /// </summary>
+    public abstract class Pce : System.MarshalByRefObject
+    {
+        public abstract string Name { get; set; }
+
+        public abstract string IPAddress { get; set; }
+
+        public abstract string Port { get; set; }
+
+        public abstract PceType Type { get; set; }
+
+        /// <summary>
+        /// Description is typed as a detector snapshot, unlike the string field of the same name in
+        /// PceConfiguration.
+        /// </summary>
+        public abstract DetectorSnapshot Description { get; set; }
+
+        public abstract DetectorSnapshot DetectorA { get; set; }
+
+        public abstract DetectorSnapshot DetectorB { get; set; }
+
+        public abstract DetectorSnapshot DetectorC { get; set; }
+
+        public abstract DetectorSnapshot DetectorD { get; set; }
+
+        public abstract PceStatus Status { get; set; }
+    }
+
+}
