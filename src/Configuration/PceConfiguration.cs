@@ -12,11 +12,11 @@ namespace Ralronix.Surveyor.Configuration
         public PceType Type;
         public string IPAddress;
         public string Port;
+        public string Description;
         /// <summary>
         /// These are plain strings, whereas the matching Pce properties are DetectorSnapshot
         /// objects.
         /// </summary>
-        public string Description;
         public string DetectorA;
         public string DetectorB;
         public string DetectorC;

@@ -18,11 +18,7 @@ namespace Ralronix.Surveyor.ObjectModel
 
         public abstract PceType Type { get; set; }
 
-        /// <summary>
-        /// Description is typed as a detector snapshot, unlike the string field of the same name in
-        /// PceConfiguration.
-        /// </summary>
-        public abstract DetectorSnapshot Description { get; set; }
+        public abstract string Description { get; set; }
 
         public abstract DetectorSnapshot DetectorA { get; set; }
 

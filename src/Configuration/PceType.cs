@@ -1,0 +1,8 @@
+namespace Ralronix.Surveyor.Configuration
+{
+    public enum PceType
+    {
+        Standard,
+        Monument
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ralronix.Surveyor
+{
+    [System.Serializable]
+    public class DetectorData
+    {
+        public string Name;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ralronix.Surveyor.ObjectModel
+{
+    public interface ITransmitterData
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ralronix.Surveyor.ObjectModel
+{
+    public enum PceStatus
+    {
+        Disconnected,
+        Connected
+    }
+}
