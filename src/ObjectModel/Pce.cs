@@ -8,7 +8,7 @@ namespace Ralronix.Surveyor.ObjectModel
     /// Remote handle to a processing unit; as a MarshalByRefObject its members run on the server,
     /// so every property access is a remote call.
     /// </summary>
-    public abstract class Pce : System.MarshalByRefObject
+    public abstract class Pce : MarshalByRefObject
     {
         public abstract string Name { get; set; }
 

@@ -1,12 +1,11 @@
 using System;
-using System.Net.Sockets;
 
 namespace Ralronix.Surveyor.ObjectModel
 {
     /// <summary>
     /// Entry point a client reaches first; further objects are obtained through Connect.
     /// </summary>
-    public abstract class PublicInterface : System.MarshalByRefObject
+    public abstract class PublicInterface : MarshalByRefObject
     {
         public abstract bool Connected { get; }
 
